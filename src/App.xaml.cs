@@ -1,0 +1,19 @@
+using SpeechPathology.ViewModels;
+using SpeechPathology.Views;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace SpeechPathology
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class App : Application
+    {
+        public App()
+        {
+            InitializeComponent();
+
+            // MainView and MasterView inherit this view model from the master/detail page.
+            MainPage = new MasterDetailView { BindingContext = new MainViewModel() };
+        }
+    }
+}
