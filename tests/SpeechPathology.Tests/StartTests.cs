@@ -1,4 +1,7 @@
+using System;
+using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using Host;
 using SpeechPathology.Views;
 using Xamarin.Forms;
@@ -11,6 +14,17 @@ namespace SpeechPathology.Tests
 {
     public class StartTests
     {
+        /// <summary>
+        /// The app's data and documents folders start empty in every test run.
+        /// </summary>
+        [ModuleInitializer]
+        internal static void UseFreshFolders()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(folder, "data"));
+            Environment.SetEnvironmentVariable("HOME", folder);
+        }
+
         [Fact]
         public void StartShowsMainTilesWithoutArticulationTile()
         {
