@@ -1,3 +1,6 @@
+using System.Windows.Input;
+using Xamarin.Forms;
+
 namespace SpeechPathology.ViewModels
 {
     /// <summary>
@@ -5,5 +8,8 @@ namespace SpeechPathology.ViewModels
     /// </summary>
     public class MainViewModel : ViewModelBase
     {
+        public ICommand Worksheets { get; } = new Command(async () => await NavigationService.NavigateToAsync<WorksheetsViewModel>());
+
+        public ICommand ImageTappedCommand { get; } = new Command(async () => await NavigationService.NavigateToAsync<WebViewerViewModel>());
     }
 }

@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
@@ -35,6 +37,14 @@ namespace SpeechPathology.ViewModels
         protected static T GetParameter<T>(NavigationParameters parameters, string key)
         {
             return (T)(parameters.FirstOrDefault(p => p.Key == key).Value ?? default(T));
+        }
+
+        /// <summary>
+        /// The full path of a file that ships with the app.
+        /// </summary>
+        protected static string AssetPath(string file)
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Assets", file);
         }
 
         protected bool SetProperty<T>(ref T field, T value, [CallerMemberName] string propertyName = null)

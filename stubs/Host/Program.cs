@@ -45,6 +45,9 @@ namespace Host
                 alert.SetResult(alert.Accept != null);
             });
             var app = new App();
+            // As a phone's renderer does: a page sends its alerts only once the platform has shown it.
+            typeof(VisualElement).GetProperty(nameof(VisualElement.IsPlatformEnabled))
+                .SetValue(app.MainPage, true);
             app.SendStart();
             return app;
         }
