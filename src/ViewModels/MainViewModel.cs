@@ -8,6 +8,8 @@ namespace SpeechPathology.ViewModels
     /// </summary>
     public class MainViewModel : ViewModelBase
     {
+        public ICommand AgeCalculator { get; } = new Command(async () => await NavigationService.NavigateToAsync<AgeCalculatorViewModel>());
+
         public ICommand Worksheets { get; } = new Command(async () => await NavigationService.NavigateToAsync<WorksheetsViewModel>());
 
         public ICommand ImageTappedCommand { get; } = new Command(async () => await NavigationService.NavigateToAsync<WebViewerViewModel>());
