@@ -12,20 +12,26 @@ namespace SpeechPathology.ViewModels
     public class AgeCalcSpeechSoundsViewModel : ViewModelBase
     {
         AgeCalculation _ageCalculation;
+        int _ageInMonths;
 
         public AgeCalcSpeechSoundsViewModel()
         {
             LanguageSkillsCommand = new Command(async () => await NavigationService.NavigateToAsync<AgeCalcPdfViewerViewModel>(
                 new NavigationParameters { { nameof(PdfViewerViewModel.PdfFile), AssetPath(_ageCalculation.LanguageSkillsFile) } }));
+            AgeSpecificTestCommand = new Command(async () => await NavigationService.NavigateToAsync<ArticulationTestViewModel>(
+                new NavigationParameters { { "AgeInMonths", _ageInMonths } }));
         }
 
         public string SpeechSoundsFile => _ageCalculation.SpeechSoundsFile;
 
         public ICommand LanguageSkillsCommand { get; }
 
+        public ICommand AgeSpecificTestCommand { get; }
+
         public override Task InitializeAsync(NavigationParameters parameters)
         {
             _ageCalculation = GetParameter<AgeCalculation>(parameters, nameof(AgeCalculation));
+            _ageInMonths = GetParameter<int>(parameters, "AgeInMonths");
             return base.InitializeAsync(parameters);
         }
     }

@@ -10,6 +10,11 @@ namespace SpeechPathology.ViewModels
     {
         public ICommand AgeCalculator { get; } = new Command(async () => await NavigationService.NavigateToAsync<AgeCalculatorViewModel>());
 
+        /// <summary>
+        /// The articulation tile's command; MainView removes the tile.
+        /// </summary>
+        public ICommand ArticulationTest { get; } = new Command(async () => await NavigationService.OpenPopupAsync<SelectSoundLocationViewModel>());
+
         public ICommand Worksheets { get; } = new Command(async () => await NavigationService.NavigateToAsync<WorksheetsViewModel>());
 
         public ICommand ImageTappedCommand { get; } = new Command(async () => await NavigationService.NavigateToAsync<WebViewerViewModel>());
