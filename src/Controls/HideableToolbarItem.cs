@@ -9,7 +9,9 @@ namespace SpeechPathology.Controls
     {
         public static readonly BindableProperty IsVisibleProperty =
             BindableProperty.Create(nameof(IsVisible), typeof(bool), typeof(HideableToolbarItem), true,
-                propertyChanged: OnIsVisibleChanged);
+                propertyChanged: (bindable, oldValue, newValue) => ((HideableToolbarItem)bindable).UpdateToolbar());
+
+        Page _shownPage;
 
         public bool IsVisible
         {
@@ -17,20 +19,35 @@ namespace SpeechPathology.Controls
             set => SetValue(IsVisibleProperty, value);
         }
 
-        static void OnIsVisibleChanged(BindableObject bindable, object oldValue, object newValue)
+        protected override void OnParentSet()
         {
-            var item = (HideableToolbarItem)bindable;
-            if (!(item.Parent is Page page))
+            base.OnParentSet();
+            if (Parent is Page page)
+            {
+                // The page hands its binding context to its toolbar items while it goes through them, so the
+                // toolbar changes only once the page shows.
+                page.Appearing += (sender, e) =>
+                {
+                    _shownPage = page;
+                    UpdateToolbar();
+                };
+                page.Disappearing += (sender, e) => _shownPage = null;
+            }
+        }
+
+        void UpdateToolbar()
+        {
+            if (_shownPage == null)
             {
                 return;
             }
-            if (!(bool)newValue)
+            if (!IsVisible)
             {
-                page.ToolbarItems.Remove(item);
+                _shownPage.ToolbarItems.Remove(this);
             }
-            else if (!page.ToolbarItems.Contains(item))
+            else if (!_shownPage.ToolbarItems.Contains(this))
             {
-                page.ToolbarItems.Add(item);
+                _shownPage.ToolbarItems.Add(this);
             }
         }
     }

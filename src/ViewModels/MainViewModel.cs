@@ -15,6 +15,8 @@ namespace SpeechPathology.ViewModels
         /// </summary>
         public ICommand ArticulationTest { get; } = new Command(async () => await NavigationService.OpenPopupAsync<SelectSoundLocationViewModel>());
 
+        public ICommand Flashcards { get; } = new Command(async () => await NavigationService.NavigateToAsync<FlashcardsSelectSoundViewModel>());
+
         public ICommand Worksheets { get; } = new Command(async () => await NavigationService.NavigateToAsync<WorksheetsViewModel>());
 
         public ICommand ImageTappedCommand { get; } = new Command(async () => await NavigationService.NavigateToAsync<WebViewerViewModel>());

@@ -45,9 +45,11 @@ namespace Host
                 alert.SetResult(alert.Accept != null);
             });
             var app = new App();
-            // As a phone's renderer does: a page sends its alerts only once the platform has shown it.
+            // As a phone's renderer does: a page sends its alerts only once the platform has shown it, and
+            // a page pushed onto the navigation stack appears.
             typeof(VisualElement).GetProperty(nameof(VisualElement.IsPlatformEnabled))
                 .SetValue(app.MainPage, true);
+            ((NavigationPage)((FlyoutPage)app.MainPage).Detail).Pushed += (sender, e) => e.Page.SendAppearing();
             app.SendStart();
             return app;
         }

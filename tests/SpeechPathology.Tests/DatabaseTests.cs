@@ -12,6 +12,7 @@ namespace SpeechPathology.Tests
         [Fact]
         public void StartCreatesAndSeedsDatabaseOnce()
         {
+            var testsDataFolder = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
             var dataFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataFolder);
 
@@ -35,6 +36,7 @@ namespace SpeechPathology.Tests
             Program.Start();
 
             Assert.Equal(11, App.Database.GetContent<Flashcard>().Count);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", testsDataFolder);
         }
     }
 }
