@@ -19,7 +19,7 @@ namespace SpeechPathology.ViewModels
             LanguageSkillsCommand = new Command(async () => await NavigationService.NavigateToAsync<AgeCalcPdfViewerViewModel>(
                 new NavigationParameters { { nameof(PdfViewerViewModel.PdfFile), AssetPath(_ageCalculation.LanguageSkillsFile) } }));
             AgeSpecificTestCommand = new Command(async () => await NavigationService.NavigateToAsync<ArticulationTestViewModel>(
-                new NavigationParameters { { "AgeInMonths", _ageInMonths } }));
+                new NavigationParameters { { ArticulationTestViewModel.AgeInMonths, _ageInMonths } }));
         }
 
         public string SpeechSoundsFile => _ageCalculation.SpeechSoundsFile;
@@ -31,7 +31,7 @@ namespace SpeechPathology.ViewModels
         public override Task InitializeAsync(NavigationParameters parameters)
         {
             _ageCalculation = GetParameter<AgeCalculation>(parameters, nameof(AgeCalculation));
-            _ageInMonths = GetParameter<int>(parameters, "AgeInMonths");
+            _ageInMonths = GetParameter<int>(parameters, ArticulationTestViewModel.AgeInMonths);
             return base.InitializeAsync(parameters);
         }
     }

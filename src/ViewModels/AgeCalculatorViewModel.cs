@@ -92,7 +92,7 @@ namespace SpeechPathology.ViewModels
             await NavigationService.NavigateToAsync<AgeCalcSpeechSoundsViewModel>(new NavigationParameters
             {
                 { nameof(AgeCalculation), step },
-                { nameof(AgeInMonths), ageInMonths }
+                { ArticulationTestViewModel.AgeInMonths, ageInMonths }
             });
         }
     }

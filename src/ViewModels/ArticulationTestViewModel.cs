@@ -13,6 +13,8 @@ namespace SpeechPathology.ViewModels
     /// </summary>
     public class ArticulationTestViewModel : ViewModelBase
     {
+        public const string AgeInMonths = nameof(AgeInMonths);
+
         readonly List<ArticulationTestAnswer> _answers = new List<ArticulationTestAnswer>();
         List<ArticulationTest> _tests;
         string _soundPosition;
@@ -59,7 +61,7 @@ namespace SpeechPathology.ViewModels
         public override Task InitializeAsync(NavigationParameters parameters)
         {
             _soundPosition = GetParameter<string>(parameters, nameof(ArticulationTest.SoundPosition));
-            var ageInMonths = GetParameter<int>(parameters, "AgeInMonths");
+            var ageInMonths = GetParameter<int>(parameters, AgeInMonths);
             _tests = App.Database.GetContent<ArticulationTest>()
                 .Where(t => _soundPosition == null ? t.AgeY * 12 + t.AgeM <= ageInMonths : t.SoundPosition == _soundPosition)
                 .ToList();
